@@ -93,7 +93,7 @@ namespace IT_FOURTH44
 
         public override bool ExibirTexto(string Texto)
         {
-            // Always writes at line 0, column 0, whatever cursor position was set before.
+            // Line 0, column 0 tells the display to write at its cursor.
             DISP(0, 0, Texto);
             return true;
         }
